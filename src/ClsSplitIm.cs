@@ -179,7 +179,7 @@ namespace WFSplitIM {
         }
 
         private static string getFileName(string filepathAndName) {
-            string[] strings = filepathAndName.Split('\\');
+            string[] strings = filepathAndName.Split(Path.DirectorySeparatorChar);
             return strings[strings.Length - 1];
         }
 

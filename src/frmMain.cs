@@ -37,18 +37,18 @@ namespace WFSplitIM {
 
             DirectoryInfo Dir = new DirectoryInfo(txSourceDir.Text);
             // Empty text never gets here, because Directory.Exists returns false for it. The
-            // trailing backslash lets splitDirectory append file names directly and makes the
+            // trailing separator lets splitDirectory append file names directly and makes the
             // equality check below compare matching forms.
-            if (txSourceDir.Text.Substring(txSourceDir.Text.Length - 1) != "\\") {
-                txSourceDir.Text = txSourceDir.Text + "\\";
+            if (txSourceDir.Text.Substring(txSourceDir.Text.Length - 1) != Path.DirectorySeparatorChar.ToString()) {
+                txSourceDir.Text = txSourceDir.Text + Path.DirectorySeparatorChar;
             }
             Dir = new DirectoryInfo(txDestDir.Text);
-            if (txDestDir.Text.Substring(txDestDir.Text.Length - 1) != "\\") {
-                txDestDir.Text = txDestDir.Text + "\\";
+            if (txDestDir.Text.Substring(txDestDir.Text.Length - 1) != Path.DirectorySeparatorChar.ToString()) {
+                txDestDir.Text = txDestDir.Text + Path.DirectorySeparatorChar;
             }
             Dir = null;
             // This is an exact, case-sensitive string comparison of the two paths once both end in
-            // a backslash.
+            // the directory separator.
             if (txDestDir.Text == txSourceDir.Text) {
                 labelInfo.Text = "Please do not use the same dir as source and destination";
                 return;
