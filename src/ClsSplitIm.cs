@@ -223,12 +223,12 @@ namespace WFSplitIM {
                 Crop(source, bdest, (buffer.Width / 2));
                 Image cropped2 = bdest;
                 cropped2.Save(destImage2 + imageFileExtension(imageFormat), imageFormat);
-                source = null;
-                bdest = null;
+                source.Dispose();
+                bdest.Dispose();
                 cropped1 = null;
                 cropped2 = null;
             }
-            buffer = null;
+            buffer.Dispose();
         }
     }
 }
