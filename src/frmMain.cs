@@ -47,9 +47,9 @@ namespace WFSplitIM {
                 txDestDir.Text = txDestDir.Text + Path.DirectorySeparatorChar;
             }
             Dir = null;
-            // This is an exact, case-sensitive string comparison of the two paths once both end in
-            // the directory separator.
-            if (txDestDir.Text == txSourceDir.Text) {
+            // A string comparison of the two paths once both end in the directory separator; it
+            // ignores case where the separator is a backslash, as Windows folder names do.
+            if (string.Equals(txDestDir.Text, txSourceDir.Text, Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) {
                 labelInfo.Text = "Please do not use the same dir as source and destination";
                 return;
             }
