@@ -35,18 +35,15 @@ namespace WFSplitIM {
                 return;
             }
 
-            DirectoryInfo Dir = new DirectoryInfo(txSourceDir.Text);
             // Empty text never gets here, because Directory.Exists returns false for it. The
             // trailing separator lets splitDirectory append file names directly and makes the
             // equality check below compare matching forms.
             if (txSourceDir.Text.Substring(txSourceDir.Text.Length - 1) != Path.DirectorySeparatorChar.ToString()) {
                 txSourceDir.Text = txSourceDir.Text + Path.DirectorySeparatorChar;
             }
-            Dir = new DirectoryInfo(txDestDir.Text);
             if (txDestDir.Text.Substring(txDestDir.Text.Length - 1) != Path.DirectorySeparatorChar.ToString()) {
                 txDestDir.Text = txDestDir.Text + Path.DirectorySeparatorChar;
             }
-            Dir = null;
             // A string comparison of the two paths once both end in the directory separator; it
             // ignores case where the separator is a backslash, as Windows folder names do.
             if (string.Equals(txDestDir.Text, txSourceDir.Text, Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) {
