@@ -216,17 +216,13 @@ namespace WFSplitIM {
                 // column is dropped.
                 Bitmap bdest = new Bitmap(buffer.Width / 2, buffer.Height);
                 Crop(source, bdest, 0);
-                Image cropped1 = bdest;
-                cropped1.Save(destImage1 + imageFileExtension(imageFormat), imageFormat);
+                bdest.Save(destImage1 + imageFileExtension(imageFormat), imageFormat);
                 // Reuses bdest. The first half is already on disk, and this Crop overwrites every
                 // pixel.
                 Crop(source, bdest, (buffer.Width / 2));
-                Image cropped2 = bdest;
-                cropped2.Save(destImage2 + imageFileExtension(imageFormat), imageFormat);
+                bdest.Save(destImage2 + imageFileExtension(imageFormat), imageFormat);
                 source.Dispose();
                 bdest.Dispose();
-                cropped1 = null;
-                cropped2 = null;
             }
             buffer.Dispose();
         }
